@@ -119,13 +119,11 @@ namespace MinoTia.Security.Audit
         public const string HM_Activity = "HM.Activity";
     }
     /// <summary>
-    /// information to be attached to the audit message
+    /// RFC 3881 participant object type codes, as bytes for ParticipantObjectTypeCode.
     /// </summary>
-    public interface IInfo
+    public static class EnumParticipantObjectType
     {
-        string GetIp();
-        string GetUserId();
-        string GetUserName();
+        public const byte ParticipantObjectTypeOthers = 4;
     }
 }
 
