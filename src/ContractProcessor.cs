@@ -108,7 +108,7 @@ namespace MinoTia.Security.Audit
 
             using (StringWriter sw = new StringWriter())
             {
-                using (XmlTextWriter xw = new XmlTextWriter(sw))
+                using (XmlWriter xw = XmlWriter.Create(sw, new XmlWriterSettings { OmitXmlDeclaration = true }))
                 {
                     //Serialize Operation
                     if (serializer is DataContractSerializer)
@@ -130,6 +130,7 @@ namespace MinoTia.Security.Audit
                         new DataContractSerializer(contract.GetType()).WriteObject(xw, contract);
                     }
 
+                    xw.Flush();
                     serializedContract = sw.ToString();
 
                     // The compressed form always holds UTF-8 bytes of the XML text.
