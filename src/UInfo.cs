@@ -26,7 +26,7 @@ namespace MinoTia.Security.Audit
 					userId = GetUserId();
 				if (userId.Contains(@"\\"))
 				{
-					return userId.Substring(userId.IndexOf(@"\\") + 1);
+					return userId.Substring(userId.IndexOf(@"\\") + 2);
 				}
 				if (userId.Contains(@"\"))//cazul server cu username \
 				{
