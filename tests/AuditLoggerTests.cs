@@ -15,7 +15,7 @@ namespace MinoTia.Security.Audit.Tests
         [Fact]
         public void PlainTextMessageGoesOutWithOrWithoutTagAndIsStoredAsGeneric()
         {
-            string store = Syslog.Store;
+            Syslog.CreateStore();
             string marker = Guid.NewGuid().ToString();
 
             string tagged = Syslog.ReceiveText(() => AuditLogger.LogMessage(AuditLevel.Warning, AuditFacility.Local0, "MyApp", "tagged " + marker));
@@ -30,7 +30,7 @@ namespace MinoTia.Security.Audit.Tests
         [Fact]
         public void AuditMessageGoesOutWithoutByteOrderMarkAndIsStoredUnderItsEventCode()
         {
-            string store = Syslog.Store;
+            Syslog.CreateStore();
             string marker = Guid.NewGuid().ToString();
             AuditMessage message = new AuditMessage();
             message.EventIdentification = new EventIdentificationType(

@@ -56,14 +56,14 @@ namespace MinoTia.Security.Audit.Tests
             return "^<" + pri + @">[A-Z][a-z]{2} \d{2} \d{2}:\d{2}:\d{2} " + Regex.Escape(Environment.MachineName) + " ";
         }
 
-        public static string Store
+        /// <summary>
+        /// Creates the AuditLocalStorePath folder, so that the library keeps its copies there.
+        /// </summary>
+        public static string CreateStore()
         {
-            get
-            {
-                string store = ConfigurationManager.AppSettings["AuditLocalStorePath"];
-                Directory.CreateDirectory(store);
-                return store;
-            }
+            string store = ConfigurationManager.AppSettings["AuditLocalStorePath"];
+            Directory.CreateDirectory(store);
+            return store;
         }
 
         /// <summary>
@@ -71,7 +71,7 @@ namespace MinoTia.Security.Audit.Tests
         /// </summary>
         public static byte[] StoredCopy(string folder, string marker)
         {
-            string path = Path.Combine(Store, folder);
+            string path = Path.Combine(CreateStore(), folder);
             Assert.True(Directory.Exists(path), path);
             return Directory.GetFiles(path).Select(File.ReadAllBytes)
                 .Single(b => Encoding.UTF8.GetString(b).Contains(marker));
