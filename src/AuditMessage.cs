@@ -323,19 +323,21 @@ namespace MinoTia.Security.Audit.Message
         /// <summary>
         /// Looks the code up first in a process-wide cache filled by earlier lookups. A hit
         /// restores code, codeSystemName and displayName together, so the three suffixed keys must
-        /// always be stored as a set.
+        /// always be stored as a set; the lock keeps other threads out until they are.
         /// </summary>
         public CodedValueType(string code)
         {
-            if (_ht.ContainsKey(code + "_C"))
+            lock (_ht)
             {
-                codeField = _ht[code + "_C"].ToString();
-                codeSystemNameField = _ht[code + "_CS"].ToString();
-                displayNameField = _ht[code + "_CD"].ToString();
-                return;
+                if (_ht.ContainsKey(code + "_C"))
+                {
+                    codeField = _ht[code + "_C"].ToString();
+                    codeSystemNameField = _ht[code + "_CS"].ToString();
+                    displayNameField = _ht[code + "_CD"].ToString();
+                    return;
+                }
+                htCodedValueType(code);
             }
-            htCodedValueType(code);
-
         }
 
         /// <summary>

@@ -1,5 +1,8 @@
+using System;
+using System.Collections.Concurrent;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using MinoTia.Security.Audit.CodeSystem;
 using MinoTia.Security.Audit.Message;
 using Xunit;
@@ -34,6 +37,36 @@ namespace MinoTia.Security.Audit.Tests
             CodedValueType unknown = new CodedValueType("NoSuchCode");
             Assert.Equal("NoSuchCode", unknown.code);
             Assert.Equal("Unknown Coding System", unknown.codeSystemName);
+
+            // Threads that look up the same uncached code at once all get its full value.
+            var codes = typeof(Security).Assembly.GetTypes()
+                .Where(t => t.Namespace == "MinoTia.Security.Audit.CodeSystem")
+                .SelectMany(t => t.GetProperties(BindingFlags.Public | BindingFlags.Static))
+                .Where(p => p.DeclaringType.GetProperty(p.Name + "_CS", BindingFlags.Public | BindingFlags.Static) != null)
+                .Select(p => (string)p.GetValue(null)).Distinct().ToList();
+            var failures = new ConcurrentQueue<string>();
+            foreach (string code in codes)
+            {
+                Barrier start = new Barrier(8);
+                Thread[] threads = Enumerable.Range(0, 8).Select(i => new Thread(() =>
+                {
+                    start.SignalAndWait();
+                    try
+                    {
+                        if (new CodedValueType(code).codeSystemName == null)
+                            failures.Enqueue(code + ": no code system");
+                    }
+                    catch (Exception e)
+                    {
+                        failures.Enqueue(code + ": " + e.GetType().Name);
+                    }
+                })).ToArray();
+                foreach (Thread thread in threads)
+                    thread.Start();
+                foreach (Thread thread in threads)
+                    thread.Join();
+            }
+            Assert.Empty(failures);
         }
     }
 }
