@@ -21,8 +21,8 @@ namespace MinoTia.Security.Audit
     }
 
     /// <summary>
-    /// Ordinals follow declaration order, so Local0 is 10. Inserting a member shifts every later
-    /// value.
+    /// Ordinals are the syslog facility numbers: Kernel = 0 through Cron = 9, then Local0 = 16
+    /// through Local7 = 23. Inserting a member shifts every later value.
     /// </summary>
     public enum AuditFacility
     {
@@ -36,7 +36,7 @@ namespace MinoTia.Security.Audit
         News,
         UUCP,
         Cron,
-        Local0,
+        Local0 = 16,
         Local1, 
         Local2,
         Local3,

@@ -19,7 +19,7 @@ namespace MinoTia.Security.Audit.Tests
             string marker = Guid.NewGuid().ToString();
 
             string tagged = Syslog.ReceiveText(() => AuditLogger.LogMessage(AuditLevel.Warning, AuditFacility.Local0, "MyApp", "tagged " + marker));
-            Assert.Matches(Syslog.Header(84) + "MyApp:tagged " + marker + "$", tagged);
+            Assert.Matches(Syslog.Header(132) + "MyApp:tagged " + marker + "$", tagged);
             Assert.Equal(Encoding.UTF8.GetBytes(tagged), Syslog.StoredCopy("GenericMessage", "tagged " + marker));
 
             string untagged = Syslog.ReceiveText(() => AuditLogger.LogMessage(AuditLevel.Notice, AuditFacility.Auth, "untagged " + marker));
