@@ -221,11 +221,14 @@ namespace MinoTia.Security.Audit
 					ParticipantObjectIdentificationType poi = alh.message.ParticipantObjectIdentification[0];
 					foreach (KeyValuePair<string, object> kp in alh.contracts)
 					{
+						// A null value has no type or content to record, so it is skipped.
+						if (kp.Value == null)
+							continue;
 						ContractProcessor cp = new ContractProcessor(kp.Value);
 						if (poi.ParticipantObjectDetail == null)
 							poi.ParticipantObjectDetail = new List<TypeValuePairType>();
 						// The value's runtime type name becomes the detail type and the dictionary
-						// key its name; a null value throws here and drops the whole event.
+						// key its name.
 						poi.ParticipantObjectDetail.Add(new TypeValuePairType(kp.Value.GetType().ToString(), cp.ProcessedContract, kp.Key));
 					}
 				}

@@ -84,7 +84,7 @@ namespace MinoTia.Security.Audit.Tests
                 EventIdentificationTypeEventActionCode.C, EventIdentificationTypeEventOutcomeIndicator.Success);
 
             XElement received = Syslog.ReceiveMessage(14, "MyApp", () => AuditLogger.LogMessage(AuditLevel.Information, AuditFacility.User, "MyApp", message,
-                InstantHelper.BuildContractDictionary("order", new Order { Id = "A-7", Quantity = 2 })));
+                InstantHelper.BuildContractDictionary("order", new Order { Id = "A-7", Quantity = 2 }, "none", null)));
 
             XElement participant = received.Elements("ParticipantObjectIdentification").Single();
             Assert.Equal(Common.Other, (string)participant.Attribute("ParticipantObjectID"));
