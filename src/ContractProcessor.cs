@@ -115,8 +115,8 @@ namespace MinoTia.Security.Audit
                     {
                         (serializer as DataContractSerializer).WriteObject(xw, contract);
                     }
-                    // If XmlSerializer throws, the object is written again with
-                    // DataContractSerializer into the same writer.
+                    // If XmlSerializer throws, the half-written text is discarded and the object is
+                    // written again with DataContractSerializer through a fresh writer.
                     try
                     {
                         if (serializer is XmlSerializer)
@@ -127,7 +127,12 @@ namespace MinoTia.Security.Audit
                     catch (Exception e)
                     {
                         //Reattempt serialization using DataContractSerializer.
-                        new DataContractSerializer(contract.GetType()).WriteObject(xw, contract);
+                        xw.Flush();
+                        sw.GetStringBuilder().Clear();
+                        using (XmlWriter retry = XmlWriter.Create(sw, new XmlWriterSettings { OmitXmlDeclaration = true }))
+                        {
+                            new DataContractSerializer(contract.GetType()).WriteObject(retry, contract);
+                        }
                     }
 
                     xw.Flush();

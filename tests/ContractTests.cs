@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.Serialization;
+using System.Xml.Linq;
 using MinoTia.Security.Audit;
 using Xunit;
 
@@ -18,6 +20,13 @@ namespace MinoTia.Security.Audit.Tests
     {
         public string Name;
         public int Age;
+    }
+
+    [Serializable]
+    public class Reading
+    {
+        public string Name;
+        public int Value { get { throw new InvalidOperationException("not measured"); } set { } }
     }
 
     public class Plain
@@ -49,6 +58,14 @@ namespace MinoTia.Security.Audit.Tests
             Patient patient = Assert.IsType<Patient>(restored.Contract);
             Assert.Equal("Ana", patient.Name);
             Assert.Equal(40, patient.Age);
+        }
+
+        [Fact]
+        public void XmlSerializerFailureFallsBackToAWholeDataContractDocument()
+        {
+            XElement written = XElement.Parse(new ContractProcessor(new Reading { Name = "r1" }).SerializedContract);
+            Assert.Equal("Reading", written.Name.LocalName);
+            Assert.Equal("r1", (string)written.Elements().Single(e => e.Name.LocalName == "Name"));
         }
 
         [Fact]
