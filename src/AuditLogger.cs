@@ -56,6 +56,7 @@ namespace MinoTia.Security.Audit
 				if (bytes[i] != preamble[i])
 				{
 					udpc.Send(bytes, bytes.Length);
+					udpc.Close();
 					return;
 				}
 
@@ -64,6 +65,7 @@ namespace MinoTia.Security.Audit
 			byte[] utf8ec = new byte[bytes.Length - preamble.Length];
 			Array.Copy(bytes, preamble.Length, utf8ec, 0, utf8ec.Length);
 			udpc.Send(utf8ec, utf8ec.Length);
+			udpc.Close();
 		}
 
 		[Obsolete("Utilizati LogMessage(AuditLevel level, AuditFacility facility, string tag, AuditMessage message, Dictionary<string, object> contracts). Este necesara referinta la 7zip.dll")]
@@ -91,11 +93,13 @@ namespace MinoTia.Security.Audit
 				if (bytes[i] != preamble[i])
 				{
 					udpc.Send(bytes, bytes.Length);
+					udpc.Close();
 					return;
 				}
 			byte[] utf8ec = new byte[bytes.Length - preamble.Length];
 			Array.Copy(bytes, preamble.Length, utf8ec, 0, utf8ec.Length);
 			udpc.Send(utf8ec, utf8ec.Length);
+			udpc.Close();
 		}
 
 		[Obsolete("Utilizati LogMessage(AuditLevel level, AuditFacility facility, string tag, string message, Dictionary<string, object> contracts). Este necesara referinta la 7zip.dll")]
@@ -113,6 +117,7 @@ namespace MinoTia.Security.Audit
 			// A null message sends the local copy into the "GenericMessage" folder.
 			SaveToLocalStore(utf8ec, null);
 			udpc.Send(utf8ec, utf8ec.Length);
+			udpc.Close();
 		}
 
 		[Obsolete("Utilizati LogMessage(AuditLevel level, AuditFacility facility, string tag, string message, Dictionary<string, object> contracts). Este necesara referinta la 7zip.dll")]
@@ -128,6 +133,7 @@ namespace MinoTia.Security.Audit
 			byte[] utf8ec = Encoding.UTF8.GetBytes(buffer);
 			SaveToLocalStore(utf8ec, null);
 			udpc.Send(utf8ec, utf8ec.Length);
+			udpc.Close();
 		}
 
 		#endregion
@@ -187,10 +193,8 @@ namespace MinoTia.Security.Audit
 				fileName = Path.ChangeExtension(fileName, ".log");
 
 				fileName = Path.Combine(path, fileName);
-				FileStream fs;
-				fs = new FileStream(fileName, FileMode.Create);
-				fs.Write(bytes, 0, bytes.Length);
-				fs.Close();
+				using (FileStream fs = new FileStream(fileName, FileMode.Create))
+					fs.Write(bytes, 0, bytes.Length);
 				return;
 			}
 			catch { }
