@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -13,12 +14,17 @@ namespace MinoTia.Security.Audit.Tests
 
     public class CodeSystemTests
     {
+        private static IEnumerable<PropertyInfo> CodeSystemProperties()
+        {
+            return typeof(Security).Assembly.GetTypes()
+                .Where(t => t.Namespace == "MinoTia.Security.Audit.CodeSystem")
+                .SelectMany(t => t.GetProperties(BindingFlags.Public | BindingFlags.Static));
+        }
+
         [Fact]
         public void EveryCodeSystemPropertyHasAValue()
         {
-            var properties = typeof(Security).Assembly.GetTypes()
-                .Where(t => t.Namespace == "MinoTia.Security.Audit.CodeSystem")
-                .SelectMany(t => t.GetProperties(BindingFlags.Public | BindingFlags.Static))
+            var properties = CodeSystemProperties()
                 .Where(p => p.PropertyType == typeof(string))
                 .ToList();
 
@@ -39,9 +45,7 @@ namespace MinoTia.Security.Audit.Tests
             Assert.Equal("Unknown Coding System", unknown.codeSystemName);
 
             // Threads that look up the same uncached code at once all get its full value.
-            var codes = typeof(Security).Assembly.GetTypes()
-                .Where(t => t.Namespace == "MinoTia.Security.Audit.CodeSystem")
-                .SelectMany(t => t.GetProperties(BindingFlags.Public | BindingFlags.Static))
+            var codes = CodeSystemProperties()
                 .Where(p => p.DeclaringType.GetProperty(p.Name + "_CS", BindingFlags.Public | BindingFlags.Static) != null)
                 .Select(p => (string)p.GetValue(null)).Distinct().ToList();
             var failures = new ConcurrentQueue<string>();
