@@ -106,9 +106,10 @@ namespace MinoTia.Security.Audit
                 return null;
             }
 
+            XmlWriterSettings settings = new XmlWriterSettings { OmitXmlDeclaration = true };
             using (StringWriter sw = new StringWriter())
             {
-                using (XmlWriter xw = XmlWriter.Create(sw, new XmlWriterSettings { OmitXmlDeclaration = true }))
+                using (XmlWriter xw = XmlWriter.Create(sw, settings))
                 {
                     //Serialize Operation
                     if (serializer is DataContractSerializer)
@@ -129,7 +130,7 @@ namespace MinoTia.Security.Audit
                         //Reattempt serialization using DataContractSerializer.
                         xw.Flush();
                         sw.GetStringBuilder().Clear();
-                        using (XmlWriter retry = XmlWriter.Create(sw, new XmlWriterSettings { OmitXmlDeclaration = true }))
+                        using (XmlWriter retry = XmlWriter.Create(sw, settings))
                         {
                             new DataContractSerializer(contract.GetType()).WriteObject(retry, contract);
                         }
