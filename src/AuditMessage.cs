@@ -336,7 +336,7 @@ namespace MinoTia.Security.Audit.Message
                     displayNameField = _ht[code + "_CD"].ToString();
                     return;
                 }
-                htCodedValueType(code);
+                LoadFromResources(code);
             }
         }
 
@@ -346,12 +346,12 @@ namespace MinoTia.Security.Audit.Message
         /// code, codeSystemName and displayName. The first resource holding the key wins, so
         /// manifest order decides between duplicates.
         /// </summary>
-        private void htCodedValueType(string code)
+        private void LoadFromResources(string code)
         {
             System.Resources.ResourceManager rm;
-            bool flag = false;
-            System.Reflection.Assembly asmb = System.Reflection.Assembly.GetExecutingAssembly();
-            string[] resourceNames = asmb.GetManifestResourceNames();
+            bool found = false;
+            System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
+            string[] resourceNames = assembly.GetManifestResourceNames();
             string resourceName;
             foreach (string p in resourceNames)
             {
@@ -359,7 +359,7 @@ namespace MinoTia.Security.Audit.Message
                 // "A.Codes.resources" becomes "A.Codes". A name with no dot gives LastIndexOf -1,
                 // and Remove then throws.
                 resourceName = p.Remove(p.LastIndexOf('.'));
-                rm = new System.Resources.ResourceManager(resourceName, asmb);
+                rm = new System.Resources.ResourceManager(resourceName, assembly);
                 if (rm.GetString(code) != null)
                 {
                     // The cache is written only here, on a successful lookup. A code that is not
@@ -367,14 +367,14 @@ namespace MinoTia.Security.Audit.Message
                     _ht[code + "_C"] = codeField = rm.GetString(code + "_C");
                     _ht[code + "_CS"] = codeSystemNameField = rm.GetString(code + "_CS");
                     _ht[code + "_CD"] = displayNameField = rm.GetString(code + "_CD");
-                    flag = true;
+                    found = true;
                     break;
                 }
             }
             // When no resource knows the code, the raw code is kept and the system and display
             // names get placeholder text. codeSystem and originalText stay null, so XmlSerializer
             // omits them.
-            if (!flag)
+            if (!found)
             {
                 codeField = code;
                 codeSystemNameField = "Unknown Coding System";
