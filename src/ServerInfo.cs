@@ -12,26 +12,26 @@ namespace MinoTia.Security.Audit
 
 		public override string GetIp()
 		{
-			string retour = string.Empty;
+			string ret = string.Empty;
 			try
 			{
 				string hostName = Dns.GetHostName();
 				IPAddress[] addresses = Dns.GetHostAddresses(hostName);
 				if (addresses.Length == 1)
 				{
-					retour = addresses[0].ToString();
+					ret = addresses[0].ToString();
 
 				}
 				//e posibil sa aiba mai mult de o placa de retea
 				else
-					for (int w = 0; w < addresses.Length; w++)
-						retour += addresses[w].ToString() + ";";
+					for (int i = 0; i < addresses.Length; i++)
+						ret += addresses[i].ToString() + ";";
 			}
 			catch
 			{
 
 			}
-			return retour;
+			return ret;
 		}
 		public override string GetUserId()
 		{
