@@ -213,7 +213,7 @@ namespace MinoTia.Security.Audit
 
 
 			ap.RoleIDCode = new CodedValueType[] 
-							 { new CodedValueType(MinoTia.Security.Audit.CodeSystem.Security.Source)
+							 { new CodedValueType(Security.Source)
 							 };
 
 			ap.UserID = userId;
@@ -237,7 +237,7 @@ namespace MinoTia.Security.Audit
 
 
 			ap.RoleIDCode = new CodedValueType[] 
-				  { new CodedValueType(MinoTia.Security.Audit.CodeSystem.Security.Destination)
+				  { new CodedValueType(Security.Destination)
 				  };
 
 			ap.UserID = userId;
