@@ -195,7 +195,6 @@ namespace MinoTia.Security.Audit
 				fileName = Path.Combine(path, fileName);
 				using (FileStream fs = new FileStream(fileName, FileMode.Create))
 					fs.Write(bytes, 0, bytes.Length);
-				return;
 			}
 			catch { }
 		}
