@@ -43,10 +43,7 @@ namespace MinoTia.Security.Audit.Tests
 
             byte[] datagram = Syslog.Receive(() => AuditLogger.LogMessage(AuditLevel.Error, AuditFacility.User, "MyApp", message));
             Assert.Equal((byte)'<', datagram[0]);
-            string line = Encoding.UTF8.GetString(datagram);
-            int xml = line.IndexOf("<?xml", StringComparison.Ordinal);
-            Assert.Matches(Syslog.Header(11) + "MyApp:$", line.Substring(0, xml));
-            XElement received = XElement.Parse(line.Substring(xml));
+            XElement received = Syslog.Message(Encoding.UTF8.GetString(datagram), 11, "MyApp");
             Assert.Equal("990001", (string)received.Element("EventIdentification").Element("EventID").Attribute("code"));
             Assert.Equal(marker, (string)received.Element("AuditSourceIdentification").Attribute("AuditSourceID"));
 

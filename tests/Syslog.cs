@@ -41,7 +41,14 @@ namespace MinoTia.Security.Audit.Tests
         /// </summary>
         public static XElement ReceiveMessage(int pri, string tag, Action send)
         {
-            string line = ReceiveText(send);
+            return Message(ReceiveText(send), pri, tag);
+        }
+
+        /// <summary>
+        /// Checks the header of a received line and returns the message's XML.
+        /// </summary>
+        public static XElement Message(string line, int pri, string tag)
+        {
             int xml = line.IndexOf("<?xml", StringComparison.Ordinal);
             Assert.True(xml > 0, line);
             Assert.Matches(Header(pri) + Regex.Escape(tag) + ":$", line.Substring(0, xml));
